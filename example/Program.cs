@@ -4,9 +4,26 @@ using UnityEngine;
 
 public static class Program
 {
-	// select WIDTH HEIGHT [X,Y] [KEY=VALUE ...]
+	// select WIDTH HEIGHT [X,Y] [KEY=VALUE ...], or die NAME ...
 	public static void Main(string[] args)
 	{
+		if (args[0] == "die")
+		{
+			foreach (string name in args.Skip(1))
+			{
+				new dieanimation
+				{
+					enemy = new Transform { animation = new Animation { name = name } },
+					model = new GameObject { name = name },
+					PatrolBehaviorVar = new PatrolBehavior { name = name },
+					die = new AnimationClip { name = "die" },
+					idle = new AnimationClip { name = "idle" }
+				};
+			}
+			for (float time = 0; time <= 2; time += 0.25f)
+				Engine.Frame(time);
+			return;
+		}
 		float x = float.NaN, y = float.NaN;
 		Screen.SetResolution(int.Parse(args[1]), int.Parse(args[2]), false);
 		foreach (string arg in args.Skip(3))

@@ -13,7 +13,7 @@ public class dieanimation : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		
+		StartCoroutine(stops());
 	}
 	
 	// Update is called once per frame

@@ -10,7 +10,7 @@ namespace UnityEngine
 	public class Object
 	{
 		public string name;
-		public static void Destroy(Object obj) { }
+		public static void Destroy(Object obj) => Engine.Log("Destroy " + obj.name);
 	}
 	public class Texture : Object { }
 	public class AnimationClip : Object { }
@@ -30,21 +30,32 @@ namespace UnityEngine
 	public class Transform : Component { }
 	public class Behaviour : Component
 	{
-		public bool enabled = true;
+		bool on = true;
+		public bool enabled
+		{
+			get => on;
+			set
+			{
+				on = value;
+				Engine.Log(name + (value ? " enabled" : " disabled"));
+			}
+		}
 	}
 	public class Animation : Behaviour
 	{
-		public void Stop(string clip) { }
+		public void Stop(string clip) => Engine.Log(name + " stops " + clip);
 	}
 	public class WaitForSeconds
 	{
-		public WaitForSeconds(float seconds) { }
+		public float seconds;
+		public WaitForSeconds(float seconds) => this.seconds = seconds;
 	}
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool started;
 		public MonoBehaviour() => Engine.scripts.Add(this);
 		public static void print(object message) => Engine.Log(message.ToString());
+		public void StartCoroutine(IEnumerator routine) => Engine.Resume(routine);
 		internal void Call(string method) => GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
 	}
 	public struct Rect
@@ -95,6 +106,7 @@ namespace UnityEngine
 		public static float time, clickX, clickY;
 		public static List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 		public static Dictionary<string, string> prefs = new Dictionary<string, string>();
+		static List<(IEnumerator routine, float due)> waiting = new List<(IEnumerator, float)>();
 		public static void Log(string line) => Console.WriteLine(time.ToString("0.000", CultureInfo.InvariantCulture) + " " + line);
 		// Runs the frame at the given time; a click at NaN hits nothing.
 		public static void Frame(float seconds, float x = float.NaN, float y = float.NaN)
@@ -110,11 +122,25 @@ namespace UnityEngine
 					script.Call("Start");
 				}
 			}
+			foreach (var wait in waiting.ToArray())
+			{
+				if (wait.due <= time)
+				{
+					waiting.Remove(wait);
+					Resume(wait.routine);
+				}
+			}
 			foreach (MonoBehaviour script in scripts.ToArray())
 			{
 				if (script.enabled)
 					script.Call("OnGUI");
 			}
+		}
+		// Runs a coroutine to its next yield; a WaitForSeconds holds it until the clock passes it.
+		public static void Resume(IEnumerator routine)
+		{
+			if (routine.MoveNext())
+				waiting.Add((routine, time + ((routine.Current as WaitForSeconds)?.seconds ?? 0)));
 		}
 	}
 }
