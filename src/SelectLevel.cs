@@ -21,8 +21,7 @@ public class SelectLevel : MonoBehaviour
 	public Texture level10Locked;
 	public GUISkin gamelevelsSkins;
 	/// <summary>
-	/// Read once at creation, so the background keeps that size while the tiles use the live screen
-	/// size.
+	/// Refreshed each frame in OnGUI, so the background covers the live screen as the tiles do.
 	/// </summary>
 	private float SW=Screen.width; 
 	private float SH=Screen.height;
@@ -48,6 +47,8 @@ public class SelectLevel : MonoBehaviour
 	{
 		
 		GUI.skin=gamelevelsSkins;
+		SW=Screen.width;
+		SH=Screen.height;
 		
 		GUI.DrawTexture(new Rect(0,0,SW,SH),BG);
 		

@@ -28,12 +28,12 @@ public class Tests
 	}
 
 	[Fact]
-	public void BackgroundKeepsSizeReadAtCreation()
+	public void BackgroundFollowsResize()
 	{
 		StringWriter output = Run("select", "1000", "600");
 		Screen.SetResolution(500, 300, false);
 		Engine.Frame(1);
-		Assert.Contains("1.000 DrawTexture (0, 0, 1000, 600) BG", output.ToString());
+		Assert.Contains("1.000 DrawTexture (0, 0, 500, 300) BG", output.ToString());
 		Assert.Contains("1.000 Button (50, 111, 75, 90) style6", output.ToString());
 	}
 
